@@ -1,0 +1,92 @@
+using MassTransit;
+using MassTransit.ExtensionsDependencyInjectionIntegration;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json;
+
+namespace BraviMex.Communication;
+
+/// <summary>
+/// Registers MassTransit against RabbitMQ or an in-memory transport.
+/// </summary>
+public static class RabbitMqExtensions
+{
+    private const string DefaultHost = "/";
+    /// <summary>
+    /// The configureConsumers argument is not forwarded; null is passed in its place.
+    /// </summary>
+    public static IServiceCollection AddRabbitMqWithPublishEndpoint(this IServiceCollection services, IConfiguration configuration, string receiveEndpointQueueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext> configureConsumers = null)
+    {
+        return services.AddRabbitMq(configuration, receiveEndpointQueueName, addConsumers, null).AddScoped<INcPublishEndpoint, NcPublishEndpoint>();
+    }
+
+    public static IServiceCollection AddRabbitMq(this IServiceCollection services, IConfiguration configuration, string receiveEndpointQueueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext> configureConsumers = null)
+    {
+        var mqConfig = configuration.GetSection("MessageQueue").Get<MessageQueueConfiguration>();
+
+        // Only empty strings are rejected here. A missing section or null values are not rejected
+        // by this check.
+        if (mqConfig.Url == string.Empty || mqConfig.User == string.Empty || mqConfig.Password == string.Empty)
+        {
+            throw new Exception("Couldn't find full message queue configuration.");
+        }
+        services.AddMassTransit(x =>
+        {
+            // Consumers are registered before the transport is chosen, so they are added for both
+            // transports.
+            addConsumers(x);
+
+            // Setting SKIP_MQ_COMMUNICATION to "true" swaps the broker for an in-memory bus.
+            if (Environment.GetEnvironmentVariable("SKIP_MQ_COMMUNICATION") == "true")
+            {
+                x.UsingInMemory();
+            }
+            else
+            {
+                x.UsingRabbitMq((context, cfg) =>
+                {
+                    cfg.UseHealthCheck(context);
+                    cfg.ConfigureJsonSerializer(settings =>
+                    {
+                        settings.ReferenceLoopHandling = ReferenceLoopHandling.Ignore;
+                        return settings;
+                    });
+                    var host = mqConfig.Url.Replace("rabbitmq://", "");
+                    cfg.Host(host, mqConfig.Port, DefaultHost, settings =>
+                    {
+                        // Publishes are batched: up to 100 messages, or whatever has collected
+                        // within 2 ms.
+                        settings.ConfigureBatchPublish(o =>
+                        {
+                            o.MessageLimit = 100;
+                            o.Enabled = true;
+                            o.Timeout = TimeSpan.FromMilliseconds(2);
+                        });
+                        settings.Username(mqConfig!.User);
+                        settings.Password(mqConfig!.Password);
+                        settings.Heartbeat(60);
+                    });
+
+                    // All consumers share the one queue name that is passed in.
+                    cfg.ReceiveEndpoint(receiveEndpointQueueName, ep => 
+                    {
+                        // A custom callback replaces the default consumer configuration entirely.
+                        if (configureConsumers != null)
+                        {
+                            configureConsumers(context);
+                            return;
+                        }
+
+                        ep.ConfigureConsumers(context);
+                    });
+
+                });
+            }
+        });
+
+        // Starts the bus together with the host.
+        services.AddMassTransitHostedService();
+
+        return services;
+    }
+}

@@ -1,0 +1,14 @@
+using BraviMex.Communication.Events;
+
+namespace Bravimex.Events
+{
+    /// <summary>
+    /// E-mail sent when a company registration is accepted, and it carries a link for setting the
+    /// password.
+    /// </summary>
+    public class CompanyRegistrationAccepted :UserEmailEvent
+    {
+        public string PasswordResetUrl { get; set; }
+        public string LastName { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using BraviMex.Communication.Events;
+
+namespace Bravimex.Events
+{
+    /// <summary>
+    /// E-mail sent when a company registration is declined, and it carries the reason.
+    /// </summary>
+    public class CompanyRegistrationDeclined : UserEmailEvent
+    {
+        public string Reason { get; set; }
+        public string LastName { get; set; }
+    }
+}
