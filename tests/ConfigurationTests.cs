@@ -1,0 +1,29 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace BraviMex.Communication.Tests
+{
+    /// <summary>
+    /// AddRabbitMq refuses an incomplete "MessageQueue" section.
+    /// </summary>
+    public class ConfigurationTests
+    {
+        [Theory]
+        [InlineData("", "guest", "guest")]
+        [InlineData("rabbitmq://localhost", "", "guest")]
+        [InlineData("rabbitmq://localhost", "guest", "")]
+        public void IncompleteSectionThrows(string url, string user, string password)
+        {
+            var configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
+            {
+                ["MessageQueue:Url"] = url,
+                ["MessageQueue:User"] = user,
+                ["MessageQueue:Password"] = password,
+            }).Build();
+
+            var exception = Assert.Throws<Exception>(() => new ServiceCollection().AddRabbitMq(configuration, "unused", _ => { }));
+            Assert.Equal("Couldn't find full message queue configuration.", exception.Message);
+        }
+    }
+}
