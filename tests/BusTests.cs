@@ -91,6 +91,17 @@ namespace BraviMex.Communication.Tests
         }
 
         [Fact]
+        public void ConfigureConsumersCallbackGetsTheRegistrationContext()
+        {
+            IBusRegistrationContext? received = null;
+            var services = new ServiceCollection().AddHttpContextAccessor().AddRabbitMqWithPublishEndpoint(Configuration, "bravimex-communication-callback", _ => { }, context => received = context);
+
+            using var provider = services.BuildServiceProvider();
+            provider.GetRequiredService<IBusControl>();
+            Assert.NotNull(received);
+        }
+
+        [Fact]
         public async Task SkipSwitchRunsTheBusInMemory()
         {
             Environment.SetEnvironmentVariable("SKIP_MQ_COMMUNICATION", "true");

@@ -12,12 +12,9 @@ namespace BraviMex.Communication;
 public static class RabbitMqExtensions
 {
     private const string DefaultHost = "/";
-    /// <summary>
-    /// The configureConsumers argument is not forwarded; null is passed in its place.
-    /// </summary>
     public static IServiceCollection AddRabbitMqWithPublishEndpoint(this IServiceCollection services, IConfiguration configuration, string receiveEndpointQueueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext> configureConsumers = null)
     {
-        return services.AddRabbitMq(configuration, receiveEndpointQueueName, addConsumers, null).AddScoped<INcPublishEndpoint, NcPublishEndpoint>();
+        return services.AddRabbitMq(configuration, receiveEndpointQueueName, addConsumers, configureConsumers).AddScoped<INcPublishEndpoint, NcPublishEndpoint>();
     }
 
     public static IServiceCollection AddRabbitMq(this IServiceCollection services, IConfiguration configuration, string receiveEndpointQueueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext> configureConsumers = null)
