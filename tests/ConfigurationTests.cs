@@ -5,7 +5,7 @@ using Xunit;
 namespace BraviMex.Communication.Tests
 {
     /// <summary>
-    /// AddRabbitMq refuses an incomplete "MessageQueue" section.
+    /// AddRabbitMq refuses a missing or incomplete "MessageQueue" section.
     /// </summary>
     public class ConfigurationTests
     {
@@ -13,14 +13,12 @@ namespace BraviMex.Communication.Tests
         [InlineData("", "guest", "guest")]
         [InlineData("rabbitmq://localhost", "", "guest")]
         [InlineData("rabbitmq://localhost", "guest", "")]
-        public void IncompleteSectionThrows(string url, string user, string password)
+        [InlineData("rabbitmq://localhost", "guest", null)]
+        [InlineData(null, null, null)]
+        public void IncompleteSectionThrows(string? url, string? user, string? password)
         {
-            var configuration = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
-            {
-                ["MessageQueue:Url"] = url,
-                ["MessageQueue:User"] = user,
-                ["MessageQueue:Password"] = password,
-            }).Build();
+            var values = new Dictionary<string, string?> { ["MessageQueue:Url"] = url, ["MessageQueue:User"] = user, ["MessageQueue:Password"] = password };
+            var configuration = new ConfigurationBuilder().AddInMemoryCollection(values.Where(value => value.Value != null)).Build();
 
             var exception = Assert.Throws<Exception>(() => new ServiceCollection().AddRabbitMq(configuration, "unused", _ => { }));
             Assert.Equal("Couldn't find full message queue configuration.", exception.Message);

@@ -21,9 +21,7 @@ public static class RabbitMqExtensions
     {
         var mqConfig = configuration.GetSection("MessageQueue").Get<MessageQueueConfiguration>();
 
-        // Only empty strings are rejected here. A missing section or null values are not rejected
-        // by this check.
-        if (mqConfig.Url == string.Empty || mqConfig.User == string.Empty || mqConfig.Password == string.Empty)
+        if (string.IsNullOrEmpty(mqConfig?.Url) || string.IsNullOrEmpty(mqConfig.User) || string.IsNullOrEmpty(mqConfig.Password))
         {
             throw new Exception("Couldn't find full message queue configuration.");
         }
