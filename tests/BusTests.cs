@@ -107,17 +107,11 @@ namespace BraviMex.Communication.Tests
             Environment.SetEnvironmentVariable("SKIP_MQ_COMMUNICATION", "true");
             try
             {
-                var unreachable = new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string?>
-                {
-                    ["MessageQueue:Url"] = "rabbitmq://localhost",
-                    ["MessageQueue:Port"] = "1",
-                    ["MessageQueue:User"] = "nobody",
-                    ["MessageQueue:Password"] = "nothing",
-                }).Build();
-                using var host = await StartHost(services => services.AddRabbitMqWithPublishEndpoint(unreachable, "unused", _ => { }));
+                using var host = await StartHost(services => services.AddRabbitMqWithPublishEndpoint(Configuration, "unused", _ => { }));
                 Assert.Contains("loopback", host.Services.GetRequiredService<IBus>().Address.ToString());
 
-                await host.Services.CreateScope().ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(new UserLoginChanged());
+                using var scope = host.Services.CreateScope();
+                await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(new UserLoginChanged());
                 await host.StopAsync();
             }
             finally
