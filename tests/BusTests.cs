@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using Bravimex.Events;
 using BraviMex.Communication.Events;
 using MassTransit;
+using MassTransit.ExtensionsDependencyInjectionIntegration;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -31,13 +32,13 @@ namespace BraviMex.Communication.Tests
         }).Build();
 
         /// <summary>
-        /// Keeps every UserPasswordReset that reaches the test queue.
+        /// Keeps every message of one type that reaches the test queue.
         /// </summary>
-        public class PasswordResetConsumer : IConsumer<UserPasswordReset>
+        public class KeepingConsumer<T> : IConsumer<T> where T : class
         {
-            public static readonly BlockingCollection<ConsumeContext<UserPasswordReset>> Received = new();
+            public static readonly BlockingCollection<ConsumeContext<T>> Received = new();
 
-            public Task Consume(ConsumeContext<UserPasswordReset> context)
+            public Task Consume(ConsumeContext<T> context)
             {
                 Received.Add(context);
                 return Task.CompletedTask;
@@ -65,24 +66,35 @@ namespace BraviMex.Communication.Tests
                 await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(message);
             }
 
+            var received = Receive<UserPasswordReset>(reset => reset.EmailTo == message.EmailTo);
+            Assert.Equal(("de", "https://reset", "jane", message.CorrelationId), (received.Message.Language, received.Message.CallBackUrl, received.Message.UserName, received.Message.CorrelationId));
+            return received;
+        }
+
+        private static ConsumeContext<T> Receive<T>(Func<T, bool> match) where T : class
+        {
             var deadline = DateTime.UtcNow.AddSeconds(30);
-            while (PasswordResetConsumer.Received.TryTake(out var received, deadline - DateTime.UtcNow))
+            while (KeepingConsumer<T>.Received.TryTake(out var received, deadline - DateTime.UtcNow))
             {
-                if (received.Message.EmailTo == message.EmailTo)
+                if (match(received.Message))
                 {
-                    Assert.Equal(("de", "https://reset", "jane"), (received.Message.Language, received.Message.CallBackUrl, received.Message.UserName));
                     return received;
                 }
             }
             throw new TimeoutException("The message did not arrive.");
         }
 
+        private static async Task<IHost> StartRabbitMqHost(string queueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext>? configureConsumers = null)
+        {
+            var host = await StartHost(services => services.AddRabbitMqWithPublishEndpoint(Configuration, queueName, addConsumers, configureConsumers));
+            Assert.Equal(BusHealthStatus.Healthy, await host.Services.GetRequiredService<IBusControl>().WaitForHealthStatus(BusHealthStatus.Healthy, TimeSpan.FromSeconds(30)));
+            return host;
+        }
+
         [Fact]
         public async Task PublishedEmailEventReachesItsConsumerWithTheRequestId()
         {
-            using var host = await StartHost(services => services.AddRabbitMqWithPublishEndpoint(Configuration, "bravimex-communication-tests", x => x.AddConsumer<PasswordResetConsumer>()));
-            var bus = host.Services.GetRequiredService<IBusControl>();
-            Assert.Equal(BusHealthStatus.Healthy, await bus.WaitForHealthStatus(BusHealthStatus.Healthy, TimeSpan.FromSeconds(30)));
+            using var host = await StartRabbitMqHost("bravimex-communication-tests", x => x.AddConsumer<KeepingConsumer<UserPasswordReset>>());
 
             var requestId = Guid.NewGuid();
             Assert.Equal(requestId, (await PublishAs(host, requestId.ToString())).CorrelationId);
@@ -91,14 +103,36 @@ namespace BraviMex.Communication.Tests
         }
 
         [Fact]
-        public void ConfigureConsumersCallbackGetsTheRegistrationContext()
+        public async Task ConfigureConsumersCallbackRunsAndTheConsumersStillReceive()
         {
             IBusRegistrationContext? received = null;
-            var services = new ServiceCollection().AddHttpContextAccessor().AddRabbitMqWithPublishEndpoint(Configuration, "bravimex-communication-callback", _ => { }, context => received = context);
+            using var host = await StartRabbitMqHost("bravimex-communication-callback", x => x.AddConsumer<KeepingConsumer<UserPasswordReset>>(), context => received = context);
 
-            using var provider = services.BuildServiceProvider();
-            provider.GetRequiredService<IBusControl>();
             Assert.NotNull(received);
+            await PublishAs(host, null);
+            await host.StopAsync();
+        }
+
+        [Fact]
+        public async Task EventsKeepOneCorrelationIdAcrossTheBus()
+        {
+            using var host = await StartRabbitMqHost("bravimex-communication-correlation", x =>
+            {
+                x.AddConsumer<KeepingConsumer<ClientWithConsentChange>>();
+                x.AddConsumer<KeepingConsumer<UserStored>>();
+            });
+            var consentChange = new ClientWithConsentChange { ClientId = Guid.NewGuid().ToString() };
+            var userStored = new UserStored { Email = $"{Guid.NewGuid()}@example.com" };
+            using (var scope = host.Services.CreateScope())
+            {
+                await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(consentChange);
+                await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(userStored);
+            }
+
+            Assert.Equal(consentChange.CorrelationId, Receive<ClientWithConsentChange>(message => message.ClientId == consentChange.ClientId).Message.CorrelationId);
+            Assert.NotEqual(Guid.Empty, userStored.CorrelationId);
+            Assert.Equal(userStored.CorrelationId, Receive<UserStored>(message => message.Email == userStored.Email).Message.CorrelationId);
+            await host.StopAsync();
         }
 
         [Fact]

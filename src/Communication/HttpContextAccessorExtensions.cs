@@ -40,11 +40,11 @@ namespace BraviMex.Communication
         }
 
         /// <summary>
-        /// Unlike GetRequestId, this does not guard against a missing HttpContext.
+        /// Like GetRequestId, returns false when there is no context, no request or no headers.
         /// </summary>
         public static bool HasRequestId(this IHttpContextAccessor accessor)
         {
-            return accessor.HttpContext.Request.Headers.ContainsKey(requestIdHeaderKey);
+            return accessor?.HttpContext?.Request?.Headers?.ContainsKey(requestIdHeaderKey) == true;
         }
     }
 }

@@ -65,11 +65,11 @@ public static class RabbitMqExtensions
                     // All consumers share the one queue name that is passed in.
                     cfg.ReceiveEndpoint(receiveEndpointQueueName, ep => 
                     {
-                        // A custom callback replaces the default consumer configuration entirely.
+                        // A custom callback runs first; the registered consumers are then connected
+                        // to this endpoint all the same.
                         if (configureConsumers != null)
                         {
                             configureConsumers(context);
-                            return;
                         }
 
                         ep.ConfigureConsumers(context);

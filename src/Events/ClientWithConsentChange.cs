@@ -9,10 +9,9 @@ namespace Bravimex.Events
     public class ClientWithConsentChange : CorrelatedBy<Guid>
     {
         /// <summary>
-        /// A new Guid is returned on every read, so two reads of the same message never yield the
-        /// same id.
+        /// A new Guid is given once, when the message is created, and travels with it.
         /// </summary>
-        public Guid CorrelationId => Guid.NewGuid();
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public string ClientId { get; set; }
         public string ConsentName { get; set; }
         public string ConsentVersion { get; set; }

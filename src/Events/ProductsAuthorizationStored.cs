@@ -8,10 +8,9 @@ namespace Bravimex.Events
     public class ProductsAuthorizationStored : CorrelatedBy<Guid>
     {
         /// <summary>
-        /// Getter only with no setter, so the value stays at its default unless it is set
-        /// elsewhere.
+        /// A new Guid is given once, when the message is created, and travels with it.
         /// </summary>
-        public Guid CorrelationId { get; }
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public int CompanyId { get; set; }
         public IEnumerable<string> ProductCodes { get; set; }
     }

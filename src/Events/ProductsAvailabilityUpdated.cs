@@ -9,7 +9,7 @@ namespace Bravimex.Events
     /// </summary>
     public class ProductsAvailabilityUpdated : CorrelatedBy<Guid>
     {
-        public Guid CorrelationId { get; }
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public int CompanyId { get; set; }
         public IEnumerable<string> Added { get; set; }
         public IEnumerable<string> Deleted { get; set; }

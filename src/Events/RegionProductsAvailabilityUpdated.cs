@@ -7,7 +7,7 @@ namespace Bravimex.Events
     /// </summary>
     public class RegionProductsAvailabilityUpdated : CorrelatedBy<Guid>
     {
-        public Guid CorrelationId { get; }
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public string RegionCode { get; set; }
         public IEnumerable<string> ProductCodes { get; set; }
     }

@@ -8,7 +8,7 @@ namespace Bravimex.Events
     /// </summary>
     public class UserStored : CorrelatedBy<Guid>
     {
-        public Guid CorrelationId { get; }
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public int Id { get; set; }
         public int CompanyId { get; set; }
         public string UserName { get; set; }

@@ -9,9 +9,9 @@ namespace BraviMex.Communication.Events
     public class ProcessChanged : CorrelatedBy<Guid>
     {
         /// <summary>
-        /// A fresh Guid is returned on every read, so the id does not stay stable.
+        /// A new Guid is given once, when the message is created, and travels with it.
         /// </summary>
-        public Guid CorrelationId => Guid.NewGuid();
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public int Id { get; set; }
         public Guid? OfferId { get; set; }
         public string Name { get; set; }

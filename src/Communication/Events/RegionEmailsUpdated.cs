@@ -8,9 +8,9 @@ namespace BraviMex.Communication.Events
     public class RegionEmailsUpdated : CorrelatedBy<Guid>
     {
         /// <summary>
-        /// Getter only, so the value keeps its default.
+        /// A new Guid is given once, when the message is created, and travels with it.
         /// </summary>
-        public Guid CorrelationId { get; }
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
         public IEnumerable<RegionEmailData> RegionEmails { get; set; }
     }
 

@@ -12,8 +12,8 @@ namespace BraviMex.Communication.Events
         public string Language { get; set; }
 
         /// <summary>
-        /// A new Guid is returned on every read, so the id is not stable within one message.
+        /// A new Guid is given once, when the message is created, and travels with it.
         /// </summary>
-        public Guid CorrelationId => Guid.NewGuid();
+        public Guid CorrelationId { get; set; } = Guid.NewGuid();
     }
 }
