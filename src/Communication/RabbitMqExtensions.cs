@@ -11,7 +11,7 @@ namespace BraviMex.Communication;
 /// </summary>
 public static class RabbitMqExtensions
 {
-    private const string DefaultHost = "/";
+    private const string DefaultVirtualHost = "/";
     public static IServiceCollection AddRabbitMqWithPublishEndpoint(this IServiceCollection services, IConfiguration configuration, string receiveEndpointQueueName, Action<IServiceCollectionBusConfigurator> addConsumers, Action<IBusRegistrationContext> configureConsumers = null)
     {
         return services.AddRabbitMq(configuration, receiveEndpointQueueName, addConsumers, configureConsumers).AddScoped<INcPublishEndpoint, NcPublishEndpoint>();
@@ -47,7 +47,7 @@ public static class RabbitMqExtensions
                         return settings;
                     });
                     var host = mqConfig.Url.Replace("rabbitmq://", "");
-                    cfg.Host(host, mqConfig.Port, DefaultHost, settings =>
+                    cfg.Host(host, mqConfig.Port, DefaultVirtualHost, settings =>
                     {
                         // Publishes are batched: up to 100 messages, or whatever has collected
                         // within 2 ms.
