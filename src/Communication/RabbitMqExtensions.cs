@@ -57,8 +57,8 @@ public static class RabbitMqExtensions
                             o.Enabled = true;
                             o.Timeout = TimeSpan.FromMilliseconds(2);
                         });
-                        settings.Username(mqConfig!.User);
-                        settings.Password(mqConfig!.Password);
+                        settings.Username(mqConfig.User);
+                        settings.Password(mqConfig.Password);
                         settings.Heartbeat(60);
                     });
 
