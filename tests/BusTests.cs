@@ -125,8 +125,9 @@ namespace BraviMex.Communication.Tests
             var userStored = new UserStored { Email = $"{Guid.NewGuid()}@example.com" };
             using (var scope = host.Services.CreateScope())
             {
-                await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(consentChange);
-                await scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>().Publish(userStored);
+                var publishEndpoint = scope.ServiceProvider.GetRequiredService<INcPublishEndpoint>();
+                await publishEndpoint.Publish(consentChange);
+                await publishEndpoint.Publish(userStored);
             }
 
             Assert.Equal(consentChange.CorrelationId, Receive<ClientWithConsentChange>(message => message.ClientId == consentChange.ClientId).Message.CorrelationId);
